@@ -1,6 +1,6 @@
 namespace Novell.IceDesktop
 {
-    using NDesk.DBus;
+    using DBus;
 
     /// <summary>
     /// This is a managed proxy of the native ICE Desktop daemon process, that allows you
@@ -52,6 +52,10 @@ namespace Novell.IceDesktop
     }
 
 	public delegate void ShutdownEventHandler ();
+	public delegate void DisconnectedHandler (string server, string username);
+	public delegate void AuthenticatedHandler (string server, string username);
+	public delegate void AuthenticationNeededHandler (string server);
+	public delegate void FileDownloadCompleteHandler (string filePath);
 
     public enum FolderType
     {
@@ -96,5 +100,57 @@ namespace Novell.IceDesktop
         All = 1,
         Organization = 2,
         MyTeams = 4
+    }
+
+    public struct FileInfo
+    {
+        public string ID;
+        public string Name;
+        public string Path;
+        public FolderType Type;
+    }
+
+    public struct FileSystemInfo
+    {
+        public string WorkspaceID;
+        public string FolderID;
+    }
+
+    public struct FileVersion
+    {
+        public string ID;
+        public uint Number;
+    }
+
+    public struct LockInfo
+    {
+        public bool Locked;
+        public string UserID;
+    }
+
+    public struct User
+    {
+        public string ID;
+        public string Name;
+    }
+
+    public struct AccountInfo
+    {
+        public string HostUrl;
+        public string Username;
+    }
+
+    public struct CalComponentStatus
+    {
+        public string ID;
+        public uint Status;
+    }
+
+    public struct CalComponentChanges
+    {
+        public string Timestamp;
+        public string[] Added;
+        public string[] Modified;
+        public string[] Deleted;
     }
 }
